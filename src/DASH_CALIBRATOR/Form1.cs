@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
 using System.IO;
+using DRIVERS;
 namespace DASH_CALIBRATOR
 {
     public partial class Form1 : Form
