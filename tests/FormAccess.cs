@@ -17,5 +17,19 @@ namespace DASH_CALIBRATOR.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Get<Control>(form, button), new object[] { EventArgs.Empty });
         }
+
+        /// <summary>Runs the message loop (timers included) until the condition holds or time is up.</summary>
+        public static bool Pump(Func<bool> condition, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
     }
 }
