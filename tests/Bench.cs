@@ -6,6 +6,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using DRIVERS;
 using Xunit;
 
@@ -39,6 +40,27 @@ namespace DASH_CALIBRATOR.Tests
         {
             Assert.True(FormAccess.Pump(() => Log.Any(match), seconds), "bench log:\n" + string.Join("\n", Log));
             return Log.First(match);
+        }
+
+        /// <summary>Waits for each of these log lines.</summary>
+        public void Expect(params string[] lines)
+        {
+            foreach (var line in lines)
+                WaitFor(logged => logged == line);
+        }
+
+        /// <summary>
+        /// Opens a window connected as the hidden jobs need it: the meter through txtConnect2's Click, the DASH
+        /// through a DRIVERMIX's Connect (its port is static, so the form's DriverMix shares it).
+        /// </summary>
+        public Form1 OpenForm()
+        {
+            var form = new Form1();
+            form.Show();
+            FormAccess.Get<ComboBox>(form, "cmbPort2").SelectedItem = "/dev/ttyUSB1";
+            FormAccess.Click(form, "txtConnect2");
+            new DRIVERMIX().Connect("/dev/ttyUSB0", 115200);
+            return form;
         }
 
         [DllImport("libc")]

@@ -43,13 +43,9 @@ namespace DASH_CALIBRATOR.Tests
         [Fact]
         public void ReadMeterShowsTheLightOfTheRedChannel()
         {
-            using (new Bench())
-            using (var form = new Form1())
+            using (var bench = new Bench())
+            using (var form = bench.OpenForm())
             {
-                form.Show();
-                FormAccess.Get<ComboBox>(form, "cmbPort2").SelectedItem = "/dev/ttyUSB1";
-                FormAccess.Click(form, "txtConnect2");
-                new DRIVERMIX().Connect("/dev/ttyUSB0", 115200);
                 var meter = FormAccess.Get<TextBox>(form, "MeterRx");
                 FormAccess.Click(form, "BTN_REDFULL");
                 FormAccess.Click(form, "ReadMeter");
