@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -9,10 +10,26 @@ using Xunit;
 namespace DASH_CALIBRATOR.Tests
 {
     /// <summary>The jobs of the hidden Production, Diagnose and Debug groups, raised as their Click, against the bench.</summary>
-    public class JobTests
+    public class JobTests : IDisposable
     {
         // Form1's log path; under Mono a file of this literal name in the working folder.
         const string LogPath = @"C:\temp\DASHLOG.csv";
+
+        // Each test starts and ends without a log file.
+        public JobTests()
+        {
+            File.Delete(LogPath);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(LogPath);
+        }
+
+        static bool Stops(Form1 form, string timer, int seconds)
+        {
+            return FormAccess.Pump(() => !FormAccess.Get<System.Windows.Forms.Timer>(form, timer).Enabled, seconds);
+        }
 
         static string Text(Form1 form, string name)
         {
@@ -65,52 +82,36 @@ namespace DASH_CALIBRATOR.Tests
         [InlineData("--full 601 --gain 0.8", " ERROR - out of range !! ", "DASH < coeff -w101", null)]
         public void CalibrationRaisesTheCoefficientUntilTheTargetIsMet(string options, string result, string lastWrite, string logLine)
         {
-            File.Delete(LogPath);
-            try
+            using (var bench = new Bench(options))
+            using (var form = bench.OpenForm())
             {
-                using (var bench = new Bench(options))
-                using (var form = bench.OpenForm())
-                {
-                    FormAccess.Click(form, "StartCal");
-                    Assert.True(FormAccess.Pump(() => !FormAccess.Get<System.Windows.Forms.Timer>(form, "AutoCal").Enabled, 60));
-                    Assert.Equal(result, Text(form, "DisplayResult"));
-                    Assert.Equal(lastWrite, bench.Log.Last(line => line.StartsWith("DASH < coeff -w")));
-                    if (logLine == null)
-                        Assert.False(File.Exists(LogPath));
-                    else
-                        Assert.Equal(new[] { "DASH LOG FILE", logLine }, File.ReadAllLines(LogPath));
-                }
-            }
-            finally
-            {
-                File.Delete(LogPath);
+                FormAccess.Click(form, "StartCal");
+                Assert.True(Stops(form, "AutoCal", 60));
+                Assert.Equal(result, Text(form, "DisplayResult"));
+                Assert.Equal(lastWrite, bench.Log.Last(line => line.StartsWith("DASH < coeff -w")));
+                if (logLine == null)
+                    Assert.False(File.Exists(LogPath));
+                else
+                    Assert.Equal(new[] { "DASH LOG FILE", logLine }, File.ReadAllLines(LogPath));
             }
         }
 
         [Fact]
         public void SerialIsWrittenLoggedAndReadBack()
         {
-            File.Delete(LogPath);
-            try
+            using (var bench = new Bench())
+            using (var form = bench.OpenForm())
             {
-                using (var bench = new Bench())
-                using (var form = bench.OpenForm())
-                {
-                    Type(form, "SerialTxt", "152");
-                    FormAccess.Click(form, "SETSERIAL");
-                    bench.Expect("DASH < serial -w152", "DASH < coeff -r");
-                    Assert.Equal(new[] { "DASH LOG FILE", "#152", "Coeff: 0" }, File.ReadAllLines(LogPath));
-                    FormAccess.Click(form, "BTNReadSerial");
-                    Assert.Equal("152", Text(form, "TxtBoxReadSerial"));
-                    Type(form, "SerialTxt", "abc");
-                    FormAccess.Click(form, "SETSERIAL");
-                    FormAccess.Click(form, "BTNReadSerial");
-                    Assert.Equal("0", Text(form, "TxtBoxReadSerial"));
-                }
-            }
-            finally
-            {
-                File.Delete(LogPath);
+                Type(form, "SerialTxt", "152");
+                FormAccess.Click(form, "SETSERIAL");
+                bench.Expect("DASH < serial -w152", "DASH < coeff -r");
+                Assert.Equal(new[] { "DASH LOG FILE", "#152", "Coeff: 0" }, File.ReadAllLines(LogPath));
+                FormAccess.Click(form, "BTNReadSerial");
+                Assert.Equal("152", Text(form, "TxtBoxReadSerial"));
+                Type(form, "SerialTxt", "abc");
+                FormAccess.Click(form, "SETSERIAL");
+                FormAccess.Click(form, "BTNReadSerial");
+                Assert.Equal("0", Text(form, "TxtBoxReadSerial"));
             }
         }
 
@@ -135,28 +136,20 @@ namespace DASH_CALIBRATOR.Tests
         [Fact]
         public void ReadAllComparesWhatSetAllWrote()
         {
-            File.Delete(LogPath);
-            try
+            using (var bench = new Bench())
+            using (var form = bench.OpenForm())
             {
-                using (var bench = new Bench())
-                using (var form = bench.OpenForm())
-                {
-                    Type(form, "SerialTxt", "152");
-                    Type(form, "textbatchSET", "12");
-                    FormAccess.Click(form, "SetAll");
-                    FormAccess.Click(form, "ReadAll");
-                    var result = FormAccess.Get<Label>(form, "DisplayResult");
-                    Assert.Equal(" Read back OK ", result.Text);
-                    Assert.Equal(Color.Green, result.BackColor);
-                    Type(form, "SerialTxt", "153");
-                    FormAccess.Click(form, "ReadAll");
-                    Assert.Equal(" ERROR - Reading back ", result.Text);
-                    Assert.Equal(Color.Red, result.BackColor);
-                }
-            }
-            finally
-            {
-                File.Delete(LogPath);
+                Type(form, "SerialTxt", "152");
+                Type(form, "textbatchSET", "12");
+                FormAccess.Click(form, "SetAll");
+                FormAccess.Click(form, "ReadAll");
+                var result = FormAccess.Get<Label>(form, "DisplayResult");
+                Assert.Equal(" Read back OK ", result.Text);
+                Assert.Equal(Color.Green, result.BackColor);
+                Type(form, "SerialTxt", "153");
+                FormAccess.Click(form, "ReadAll");
+                Assert.Equal(" ERROR - Reading back ", result.Text);
+                Assert.Equal(Color.Red, result.BackColor);
             }
         }
 
@@ -167,7 +160,7 @@ namespace DASH_CALIBRATOR.Tests
             using (var form = bench.OpenForm())
             {
                 FormAccess.Click(form, "ColorCycleBtn");
-                Assert.True(FormAccess.Pump(() => !FormAccess.Get<System.Windows.Forms.Timer>(form, "Colorcycle").Enabled, 20));
+                Assert.True(Stops(form, "Colorcycle", 20));
                 var expected = new[]
                 {
                     Led(0, 0, 0, 0, 100, 0, 1), Led(0, 0, 0, 0, 0, 100, 1), Led(0, 0, 100, 0, 0, 0, 1),
@@ -187,7 +180,7 @@ namespace DASH_CALIBRATOR.Tests
             using (var form = bench.OpenForm())
             {
                 FormAccess.Click(form, "CurrentCycleBtn");
-                Assert.True(FormAccess.Pump(() => !FormAccess.Get<System.Windows.Forms.Timer>(form, "CurrentCycle").Enabled, 40));
+                Assert.True(Stops(form, "CurrentCycle", 40));
                 Assert.Equal(count, Text(form, "OufOfRangeTxt"));
             }
         }
