@@ -108,15 +108,14 @@ def main():
     signal.signal(signal.SIGTERM, stop)
     signal.signal(signal.SIGINT, stop)
 
-    masters, ttys, keep = {}, {}, []
+    masters, ttys = {}, {}
     lines = socket.socket(socket.AF_UNIX, socket.SOCK_DGRAM)
     lines.bind('\0serial-lines')
     try:
         for name, link in LINKS.items():
-            master, slave = os.openpty()
+            master, slave = os.openpty()  # the slave stays open, so the program can reopen the port
             tty.setraw(slave)
             os.set_blocking(master, False)
-            keep.append(slave)
             masters[name], ttys[os.ttyname(slave)] = master, name
             if os.path.lexists(link):
                 os.remove(link)
