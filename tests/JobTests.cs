@@ -80,6 +80,7 @@ namespace DASH_CALIBRATOR.Tests
         [Theory]
         [InlineData("", "SUCCESSFULL !", "DASH < coeff -w48", "COEFF;48")]
         [InlineData("--full 601 --gain 0.8", " ERROR - out of range !! ", "DASH < coeff -w101", null)]
+        [InlineData("--full 500", " ERROR - out of range !! ", "DASH < coeff -w0", null)]
         public void CalibrationRaisesTheCoefficientUntilTheTargetIsMet(string options, string result, string lastWrite, string logLine)
         {
             using (var bench = new Bench(options))
@@ -89,6 +90,7 @@ namespace DASH_CALIBRATOR.Tests
                 Assert.True(Stops(form, "AutoCal", 60));
                 Assert.Equal(result, Text(form, "DisplayResult"));
                 Assert.Equal(lastWrite, bench.Log.Last(line => line.StartsWith("DASH < coeff -w")));
+                bench.Expect(Led(0, 0, 0, 0, 0, 0, 0));
                 if (logLine == null)
                     Assert.False(File.Exists(LogPath));
                 else

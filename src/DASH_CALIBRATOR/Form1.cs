@@ -53,6 +53,7 @@ namespace DASH_CALIBRATOR
             // SelectedItem.ToString().
             if (cmbPort.Items.Count > 0)
             { cmbPort.SelectedIndex = 0; }
+            cmbBaudrate.Items.Clear();
             cmbBaudrate.Items.Add("115200");
             cmbBaudrate.SelectedIndex = 0;
         
@@ -63,6 +64,7 @@ namespace DASH_CALIBRATOR
             }
             if (cmbPort2.Items.Count > 0)
             { cmbPort2.SelectedIndex = 0; }
+            cmbBaudrate2.Items.Clear();
             cmbBaudrate2.Items.Add("2400");
             cmbBaudrate2.SelectedIndex = 0;
         }
@@ -297,9 +299,9 @@ namespace DASH_CALIBRATOR
 
                                     // The header line is written only when the file is first
                                     // created, and later runs append to it.
-                                    // DirectoryNotFoundException derives from IOException, so a
-                                    // missing C:\temp folder is silently ignored. Other exceptions
-                                    // are not caught.
+                                    // A missing C:\temp folder (DirectoryNotFoundException, an
+                                    // IOException), a locked file or one without write access is
+                                    // reported with the result.
                                     if (!File.Exists(path))
                                     {
                                         // Create a file to write to.
@@ -327,8 +329,9 @@ namespace DASH_CALIBRATOR
                                 {
 
                                 }
-                                catch (IOException)
+                                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                                 {
+                                    DisplayResult.Text = ("SUCCESSFULL ! - LOG NOT SAVED");
                                 }
 
 
@@ -345,7 +348,10 @@ namespace DASH_CALIBRATOR
                     }
                     else
                     {
-                        step = 1;
+                        // A reading outside the 600..700 window ends the run instead of measuring
+                        // again forever.
+                        DisplayResult.Text = (" ERROR - out of range !! ");
+                        step = 4;
                     }
 
                     break;
@@ -473,8 +479,9 @@ namespace DASH_CALIBRATOR
             {
 
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
+                DisplayResult.Text = (" ERROR - log not saved ");
             }
 
         }
