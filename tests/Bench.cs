@@ -71,7 +71,7 @@ namespace DASH_CALIBRATOR.Tests
             foreach (var type in new[] { typeof(DRIVERMIX), typeof(DRIVERMETER) })
             {
                 var port = (SerialPort)type.GetField("serialport", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                if (port.IsOpen)
+                if (port != null && port.IsOpen)
                     port.Close();
             }
             kill(process.Id, 15);

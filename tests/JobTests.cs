@@ -194,6 +194,8 @@ namespace DASH_CALIBRATOR.Tests
             {
                 var dash = new DRIVERMIX();
                 dash.Connect("/dev/ttyUSB0", 115200);
+                // Another instance shares the open port and leaves it open.
+                new DRIVERMIX();
                 dash.Set6Current(10, 20, 30, 40, 50, 60);
                 bench.Expect("DASH < *L 1 10.0 20.0 30.0 40.0 50.0 60.0 ");
                 dash.SendRequest();
@@ -211,6 +213,7 @@ namespace DASH_CALIBRATOR.Tests
 
                 var meter = new DRIVERMETER();
                 meter.Connect("/dev/ttyUSB1", 2400);
+                new DRIVERMETER();
                 meter.SendRequest();
                 meter.SendTempRequest();
                 bench.Expect("METER < *i", "METER < *OT");

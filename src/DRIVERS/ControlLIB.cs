@@ -6,14 +6,15 @@ namespace DRIVERS
     public class DRIVERMETER
     {
         /// <summary>
-        /// Static, so every instance shares one port. Constructing another instance replaces the
-        /// port that all existing instances use.
+        /// Static, so every instance shares one port. Only the first instance creates it, so
+        /// another instance leaves an open port to the ones that use it.
         /// </summary>
         private static System.IO.Ports.SerialPort serialport;
 
         public DRIVERMETER()
         {
-            serialport = new System.IO.Ports.SerialPort();
+            if (serialport == null)
+                serialport = new System.IO.Ports.SerialPort();
         }
         public void Initialize()
         {
@@ -107,13 +108,14 @@ namespace DRIVERS
     public class DRIVERMIX
     {
         /// <summary>
-        /// Static, so every instance shares one port. Constructing another instance replaces the
-        /// port that all existing instances use.
+        /// Static, so every instance shares one port. Only the first instance creates it, so
+        /// another instance leaves an open port to the ones that use it.
         /// </summary>
         private static System.IO.Ports.SerialPort serialport;
         public DRIVERMIX()
         {
-            serialport = new System.IO.Ports.SerialPort();
+            if (serialport == null)
+                serialport = new System.IO.Ports.SerialPort();
         }
         public void Initialize()
         {
@@ -245,6 +247,8 @@ namespace DRIVERS
                 {
                     string str2 = serialport.ReadExisting();
                     i = str2.IndexOf("serial :");
+                    if (i == -1)
+                        return (0);
                     // The label "serial :" is 8 characters. Skipping 9 also drops one separator
                     // before the four kept characters.
                     s = str2.Remove(0, i + 9);
@@ -379,6 +383,8 @@ namespace DRIVERS
                 {
                     string str2 = serialport.ReadExisting();
                     i = str2.IndexOf("batch : ");
+                    if (i == -1)
+                        return;
                     // 8 is the length of "batch : ", so the four characters right after the label
                     // are kept.
                     s = str2.Remove(0, i + 8);
@@ -416,6 +422,8 @@ namespace DRIVERS
                 {
                     string str2 = serialport.ReadExisting();
                     i = str2.IndexOf("hardware : ");
+                    if (i == -1)
+                        return;
                     s = str2.Remove(0, i + 11);
                     s = s.Remove(4);
                 }
@@ -449,6 +457,8 @@ namespace DRIVERS
                 {
                     string str2 = serialport.ReadExisting();
                     i = str2.IndexOf("hardwaresoftware : ");
+                    if (i == -1)
+                        return;
                     s = str2.Remove(0, i + 19);
                     s = s.Remove(4);
                 }
@@ -482,6 +492,8 @@ namespace DRIVERS
                 {
                     string str2 = serialport.ReadExisting();
                     i = str2.IndexOf("battery : ");
+                    if (i == -1)
+                        return;
                     s = str2.Remove(0, i + 10);
                     s = s.Remove(4);
                 }
@@ -515,6 +527,8 @@ namespace DRIVERS
                 {
                     string str2 = serialport.ReadExisting();
                     i = str2.IndexOf("read coeff : ");
+                    if (i == -1)
+                        return;
                     s = str2.Remove(0, i + 13);
                     s = s.Remove(4);
                 }
