@@ -183,7 +183,7 @@ namespace DASH_CALIBRATOR.Tests
             {
                 FormAccess.Click(form, "CurrentCycleBtn");
                 Assert.True(Stops(form, "CurrentCycle", 40));
-                Assert.Equal(count, Text(form, "OufOfRangeTxt"));
+                Assert.Equal(count, Text(form, "OutOfRangeTxt"));
             }
         }
 

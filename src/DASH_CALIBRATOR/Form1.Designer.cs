@@ -20,7 +20,7 @@ namespace DASH_CALIBRATOR
         private System.Windows.Forms.Button AllChannelsLow;
         private System.Windows.Forms.Button ColorCycleBtn;
         private System.Windows.Forms.Button CurrentCycleBtn;
-        private System.Windows.Forms.TextBox OufOfRangeTxt;
+        private System.Windows.Forms.TextBox OutOfRangeTxt;
         private System.Windows.Forms.Button txtConnect;
         private System.Windows.Forms.GroupBox Diagnose;
         private System.Windows.Forms.Button BTN_REDFULL;
@@ -116,7 +116,7 @@ namespace DASH_CALIBRATOR
             this.AllChannelsLow = new System.Windows.Forms.Button();
             this.ColorCycleBtn = new System.Windows.Forms.Button();
             this.CurrentCycleBtn = new System.Windows.Forms.Button();
-            this.OufOfRangeTxt = new System.Windows.Forms.TextBox();
+            this.OutOfRangeTxt = new System.Windows.Forms.TextBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.Diagnose = new System.Windows.Forms.GroupBox();
             this.BTN_REDFULL = new System.Windows.Forms.Button();
@@ -176,7 +176,7 @@ namespace DASH_CALIBRATOR
             // 
             // AutoCal
             // 
-            this.AutoCal.Tick += new System.EventHandler(this.Timer1_Tick);
+            this.AutoCal.Tick += new System.EventHandler(this.AutoCal_Tick);
             // 
             // button2
             // 
@@ -337,7 +337,7 @@ namespace DASH_CALIBRATOR
             this.ColorCycleBtn.TabIndex = 133;
             this.ColorCycleBtn.Text = "ColorCycle";
             this.ColorCycleBtn.UseVisualStyleBackColor = true;
-            this.ColorCycleBtn.Click += new System.EventHandler(this.Button3_Click_1);
+            this.ColorCycleBtn.Click += new System.EventHandler(this.ColorCycleBtn_Click);
             // 
             // CurrentCycleBtn
             // 
@@ -347,14 +347,14 @@ namespace DASH_CALIBRATOR
             this.CurrentCycleBtn.TabIndex = 134;
             this.CurrentCycleBtn.Text = "CurrentCheck";
             this.CurrentCycleBtn.UseVisualStyleBackColor = true;
-            this.CurrentCycleBtn.Click += new System.EventHandler(this.Button3_Click_2);
+            this.CurrentCycleBtn.Click += new System.EventHandler(this.CurrentCycleBtn_Click);
             // 
-            // OufOfRangeTxt
+            // OutOfRangeTxt
             // 
-            this.OufOfRangeTxt.Location = new System.Drawing.Point(478, 70);
-            this.OufOfRangeTxt.Name = "OufOfRangeTxt";
-            this.OufOfRangeTxt.Size = new System.Drawing.Size(99, 22);
-            this.OufOfRangeTxt.TabIndex = 135;
+            this.OutOfRangeTxt.Location = new System.Drawing.Point(478, 70);
+            this.OutOfRangeTxt.Name = "OutOfRangeTxt";
+            this.OutOfRangeTxt.Size = new System.Drawing.Size(99, 22);
+            this.OutOfRangeTxt.TabIndex = 135;
             // 
             // pictureBox2
             // 
@@ -369,7 +369,7 @@ namespace DASH_CALIBRATOR
             // Diagnose
             // 
             this.Diagnose.Controls.Add(this.pictureBox2);
-            this.Diagnose.Controls.Add(this.OufOfRangeTxt);
+            this.Diagnose.Controls.Add(this.OutOfRangeTxt);
             this.Diagnose.Controls.Add(this.CurrentCycleBtn);
             this.Diagnose.Controls.Add(this.ColorCycleBtn);
             this.Diagnose.Controls.Add(this.AllChannelsLow);
@@ -390,7 +390,7 @@ namespace DASH_CALIBRATOR
             this.BTN_REDFULL.TabIndex = 120;
             this.BTN_REDFULL.Text = "RED ON";
             this.BTN_REDFULL.UseVisualStyleBackColor = true;
-            this.BTN_REDFULL.Click += new System.EventHandler(this.BTN_REDFULL_Click);
+            this.BTN_REDFULL.Click += new System.EventHandler(this.BTN_REDFULL_Click_1);
             // 
             // BTN_REDOFF
             // 
@@ -470,7 +470,7 @@ namespace DASH_CALIBRATOR
             this.ReadCoefficient.TabIndex = 129;
             this.ReadCoefficient.Text = "Read coeff";
             this.ReadCoefficient.UseVisualStyleBackColor = true;
-            this.ReadCoefficient.Click += new System.EventHandler(this.Button5_Click_2);
+            this.ReadCoefficient.Click += new System.EventHandler(this.ReadCoefficient_Click);
             // 
             // Debug
             // 
@@ -534,7 +534,7 @@ namespace DASH_CALIBRATOR
             this.SETSERIAL.TabIndex = 127;
             this.SETSERIAL.Text = "SET SERIAL";
             this.SETSERIAL.UseVisualStyleBackColor = true;
-            this.SETSERIAL.Click += new System.EventHandler(this.Button3_Click);
+            this.SETSERIAL.Click += new System.EventHandler(this.SETSERIAL_Click);
             // 
             // TxtBoxReadSerial
             // 
@@ -741,7 +741,7 @@ namespace DASH_CALIBRATOR
             this.ReadAll.TabIndex = 140;
             this.ReadAll.Text = "ReadAll";
             this.ReadAll.UseVisualStyleBackColor = true;
-            this.ReadAll.Click += new System.EventHandler(this.Button5_Click_1);
+            this.ReadAll.Click += new System.EventHandler(this.ReadAll_Click);
             // 
             // ReadHWSW
             // 

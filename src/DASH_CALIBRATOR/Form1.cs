@@ -157,7 +157,7 @@ namespace DASH_CALIBRATOR
             txtConnect2.Enabled = false;
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void BTN_REDFULL_Click(object sender, EventArgs e)
         {
             DriverMix.Set6CurrentNANOTYPE(0, 0,0,0, 0, 100, 100  );
         }
@@ -224,7 +224,7 @@ namespace DASH_CALIBRATOR
 
         }
 
-        private void Timer1_Tick(object sender, EventArgs e)
+        private void AutoCal_Tick(object sender, EventArgs e)
         {
 
             switch (step)
@@ -242,7 +242,7 @@ namespace DASH_CALIBRATOR
 
                 case 1:
                     //-----------switch red on
-                    Button1_Click(null, null);
+                    BTN_REDFULL_Click(null, null);
                     delay = delay + 1;
                     // AutoCal has no Interval set, so it ticks at the default 100 ms. This step
                     // therefore waits four ticks, about 400 ms, resending the command each tick,
@@ -402,9 +402,9 @@ namespace DASH_CALIBRATOR
             FillSerialParam();
         }
 
-        private void BTN_REDFULL_Click(object sender, EventArgs e)
+        private void BTN_REDFULL_Click_1(object sender, EventArgs e)
         {
-            Button1_Click(null, null);
+            BTN_REDFULL_Click(null, null);
         }
 
         private void TxtConnect2_Click_3(object sender, EventArgs e)
@@ -437,12 +437,12 @@ namespace DASH_CALIBRATOR
             CoeffWrite_Click(null,null);
         }
 
-        private void Button3_Click(object sender, EventArgs e)
+        private void SETSERIAL_Click(object sender, EventArgs e)
         {
             DriverMix.SetSerialWrite(SerialTxt.Text);
             // Reads the device coefficient into CoeffRead first, so the log line below records the
             // value stored on the device.
-            Button5_Click_2(null, null);
+            ReadCoefficient_Click(null, null);
             string path = @"C:\temp\DASHLOG.csv";
             try
             {
@@ -513,7 +513,7 @@ namespace DASH_CALIBRATOR
             DriverMix.Set6CurrentNANOTYPE(100, 100, 100, 100, 100, 100, 1);
         }
 
-        private void Button3_Click_1(object sender, EventArgs e)
+        private void ColorCycleBtn_Click(object sender, EventArgs e)
         {
             Colorcycle.Enabled = true;
             ChannelIndex = 0;
@@ -560,7 +560,7 @@ namespace DASH_CALIBRATOR
 
         }
 
-        private void Button3_Click_2(object sender, EventArgs e)
+        private void CurrentCycleBtn_Click(object sender, EventArgs e)
         {
             CurrentCycle.Enabled = true;
             // Clears the count so each check reports only its own failures.
@@ -638,7 +638,7 @@ namespace DASH_CALIBRATOR
             {
                 CurrentCycle.Enabled = false;
                 DriverMix.Set6CurrentNANOTYPE(0, 0, 0, 0, 0, 0, 0);
-                OufOfRangeTxt.Text = Convert.ToString(outofrangecount);
+                OutOfRangeTxt.Text = Convert.ToString(outofrangecount);
             }
 
         }
@@ -693,13 +693,13 @@ namespace DASH_CALIBRATOR
         {
             // Runs in this order: serial (which also reads the coefficient and writes the log),
             // batch, battery revision, hardware revision.
-            Button3_Click(null, null);
+            SETSERIAL_Click(null, null);
             BtnSetBatch_Click(null, null);
             Button4_Click_1(null, null);
             SetHardRev_Click(null, null);
         }
 
-        private void Button5_Click_1(object sender, EventArgs e)
+        private void ReadAll_Click(object sender, EventArgs e)
         {
 
             BTNReadSerial_Click(null, null);
@@ -724,7 +724,7 @@ namespace DASH_CALIBRATOR
 
         }
 
-        private void Button5_Click_2(object sender, EventArgs e)
+        private void ReadCoefficient_Click(object sender, EventArgs e)
         {
             int i;
             i = 0;
