@@ -36,7 +36,6 @@ namespace DRIVERS
 
         public void ReadMeter(ref int temp)
         {
-            int t = 0;
             string str = serialport.ReadExisting();
             serialport.DiscardInBuffer();
             // Holding RTS high for one second wakes the meter. Stale input is discarded first so
@@ -45,8 +44,7 @@ namespace DRIVERS
             System.Threading.Thread.Sleep(1000);
             serialport.RtsEnable = (false);
             str = serialport.ReadExisting();
-            int k = 0;
-            k = str.IndexOf("+");
+            int k = str.IndexOf("+");
             //if minus
             if (k == -1)
                 k = str.IndexOf("-");
@@ -55,8 +53,7 @@ namespace DRIVERS
             // example "+ 0123 ..." gives 123. With no sign, k is -1 and only the first character
             // is dropped. Fewer than four remaining characters or non-digits throw, and nothing
             // here catches it.
-            t = int.Parse(str.Remove(0, k + 2).Remove(4));
-            temp =  t;
+            temp = int.Parse(str.Remove(0, k + 2).Remove(4));
             
             serialport.DiscardInBuffer();
         }
@@ -128,20 +125,13 @@ namespace DRIVERS
             // WriteLine's NewLine.
             string temp = "*L ";
             
-            string s;
             temp += "1 ";
-            s = ch1.ToString();
-            temp +=( s + ".0 ");
-            s = ch2.ToString();
-            temp += (s + ".0 ");
-            s = ch3.ToString();
-            temp += (s + ".0 ");
-            s = ch4.ToString();
-            temp += (s + ".0 ");
-            s = ch5.ToString();
-            temp += (s + ".0 ");
-            s = ch6.ToString();
-            temp += (s   + ".0 "); 
+            temp += ch1 + ".0 ";
+            temp += ch2 + ".0 ";
+            temp += ch3 + ".0 ";
+            temp += ch4 + ".0 ";
+            temp += ch5 + ".0 ";
+            temp += ch6 + ".0 ";
             temp += "\r";
             serialport.WriteLine(temp);
 
@@ -153,13 +143,9 @@ namespace DRIVERS
             // The first command carries ch1 to ch3 as g, l and b, for example "led -g1.0 -l2.0
             // -b3.0". It ends only with WriteLine's NewLine.
             string str = "led -g";
-            string s;
-            s = ch1.ToString();
-            str += s + ".0 -l";
-            s = ch2.ToString();
-            str += s + ".0 -b";
-            s = ch3.ToString();
-            str += s + ".0";
+            str += ch1 + ".0 -l";
+            str += ch2 + ".0 -b";
+            str += ch3 + ".0";
             serialport.WriteLine(str);
 
            
@@ -169,15 +155,11 @@ namespace DRIVERS
 
             // The second command carries ch4 to ch6 as w, a and r, then the intensity.
             str = "led -w";
-            s = ch4.ToString();
-            str += s + ".0 -a";
-            s = ch5.ToString();
-            str += s + ".0 -r";
-            s = ch6.ToString();
-            str += s + ".0 ";
+            str += ch4 + ".0 -a";
+            str += ch5 + ".0 -r";
+            str += ch6 + ".0 ";
             str += "-i";
-            s = intensity.ToString();
-            str += s + "\r";
+            str += intensity + "\r";
             serialport.WriteLine(str);
 
 
@@ -186,9 +168,7 @@ namespace DRIVERS
         public void SetCoeffNanoWrite(string coeff)
         {
             string str = "coeff -w";
-            string s;
-            s =coeff;
-            str += s;
+            str += coeff;
             str += "\r";
             serialport.WriteLine(str);
         }
@@ -196,57 +176,45 @@ namespace DRIVERS
         {
             // The value is appended with no space, so "0042" becomes "memory -w0042\r".
             string str = "memory -w";
-            string s;
-            s = batch;
-            str += s;
+            str += batch;
             str += "\r";
             serialport.WriteLine(str);
         }
-        public void SetHardRevNanoWrite(string batch)
+        public void SetHardRevNanoWrite(string revision)
         {
             string str = "memory -h";
-            string s;
-            s = batch;
-            str += s;
+            str += revision;
             str += "\r";
             serialport.WriteLine(str);
         }
-        public void SetBattRevNanoWrite(string batch)
+        public void SetBattRevNanoWrite(string revision)
         {
             string str = "memory -b";
-            string s;
-            s = batch;
-            str += s;
+            str += revision;
             str += "\r";
             serialport.WriteLine(str);
         }
         public void SetSerialWrite(string serial)
         {
             string str = "serial -w";
-            string s;
-            s = serial;
-            str += s;
+            str += serial;
             str += "\r";
             serialport.WriteLine(str);
         }
         public int ReadSerial()
         {
-            string str;
             string s = "";
-            int i = 0;
-            str ="serial -r";
-            str += "\r";
             // Discarding before writing keeps stale bytes out of the reply. The 500 ms wait gives
             // the device time to answer.
             serialport.DiscardInBuffer();
-            serialport.WriteLine(str);
+            serialport.WriteLine("serial -r\r");
             System.Threading.Thread.Sleep(500);
             try
             {
                 if (serialport.BytesToRead > 0)
                 {
                     string str2 = serialport.ReadExisting();
-                    i = str2.IndexOf("serial :");
+                    int i = str2.IndexOf("serial :");
                     if (i == -1)
                         return (0);
                     // The label "serial :" is 8 characters. Skipping 9 also drops one separator
@@ -292,8 +260,7 @@ namespace DRIVERS
                 {
                     if (!String.IsNullOrEmpty(item))
                     {
-                        int i = int.Parse(item);
-                        temp[j++] = i;
+                        temp[j++] = int.Parse(item);
                     }
                 }
                 ch1 = temp[0];
@@ -313,15 +280,13 @@ namespace DRIVERS
             {
                 string rvalue = serialport.ReadExisting();
                 serialport.DiscardInBuffer();
-                int i;
                 // Each digit run overwrites temp, so the last number in the buffer is kept. For
                 // example "OT 21 C 35" yields 35.
                 foreach (var item in System.Text.RegularExpressions.Regex.Split(rvalue, "\\D+"))
                 {
                     if (!String.IsNullOrEmpty(item))
                     {
-                        i = int.Parse(item);
-                        temp = i;
+                        temp = int.Parse(item);
                     }
                 }
             }
@@ -368,21 +333,16 @@ namespace DRIVERS
 
         public void ReadBatch(ref int temp)
         {
-            string str;
             string s = "";
-            int i = 0;
-            str = "memory -r";
-
-            str += "\r";
             serialport.DiscardInBuffer();
-            serialport.WriteLine(str);
+            serialport.WriteLine("memory -r\r");
             System.Threading.Thread.Sleep(500);
             try
             {
                 if (serialport.BytesToRead > 0)
                 {
                     string str2 = serialport.ReadExisting();
-                    i = str2.IndexOf("batch : ");
+                    int i = str2.IndexOf("batch : ");
                     if (i == -1)
                         return;
                     // 8 is the length of "batch : ", so the four characters right after the label
@@ -406,22 +366,17 @@ namespace DRIVERS
 
         public void ReadHardRev(ref int temp)
         {
-            string str;
             string s = "";
-            int i = 0;
             // Reads use upper-case "-H" and "-B", while the writes use lower-case "-h" and "-b".
-            str = "memory -H";
-
-            str += "\r";
             serialport.DiscardInBuffer();
-            serialport.WriteLine(str);
+            serialport.WriteLine("memory -H\r");
             System.Threading.Thread.Sleep(500);
             try
             {
                 if (serialport.BytesToRead > 0)
                 {
                     string str2 = serialport.ReadExisting();
-                    i = str2.IndexOf("hardware : ");
+                    int i = str2.IndexOf("hardware : ");
                     if (i == -1)
                         return;
                     s = str2.Remove(0, i + 11);
@@ -442,21 +397,16 @@ namespace DRIVERS
 
         public void ReadHardSoftRev(ref int temp)
         {
-            string str;
             string s = "";
-            int i = 0;
-            str = "memory -S";
-
-            str += "\r";
             serialport.DiscardInBuffer();
-            serialport.WriteLine(str);
+            serialport.WriteLine("memory -S\r");
             System.Threading.Thread.Sleep(500);
             try
             {
                 if (serialport.BytesToRead > 0)
                 {
                     string str2 = serialport.ReadExisting();
-                    i = str2.IndexOf("hardwaresoftware : ");
+                    int i = str2.IndexOf("hardwaresoftware : ");
                     if (i == -1)
                         return;
                     s = str2.Remove(0, i + 19);
@@ -477,21 +427,16 @@ namespace DRIVERS
         //memory -B
         public void ReadBattRev(ref int temp)
         {
-            string str;
             string s = "";
-            int i = 0;
-            str = "memory -B";
-
-            str += "\r";
             serialport.DiscardInBuffer();
-            serialport.WriteLine(str);
+            serialport.WriteLine("memory -B\r");
             System.Threading.Thread.Sleep(500);
             try
             {
                 if (serialport.BytesToRead > 0)
                 {
                     string str2 = serialport.ReadExisting();
-                    i = str2.IndexOf("battery : ");
+                    int i = str2.IndexOf("battery : ");
                     if (i == -1)
                         return;
                     s = str2.Remove(0, i + 10);
@@ -512,21 +457,16 @@ namespace DRIVERS
 
         public void ReadCoeff(ref int temp)
         {
-            string str;
             string s = "";
-            int i = 0;
-            str = "coeff -r";
-
-            str += "\r";
             serialport.DiscardInBuffer();
-            serialport.WriteLine(str);
+            serialport.WriteLine("coeff -r\r");
             System.Threading.Thread.Sleep(500);
             try
             {
                 if (serialport.BytesToRead > 0)
                 {
                     string str2 = serialport.ReadExisting();
-                    i = str2.IndexOf("read coeff : ");
+                    int i = str2.IndexOf("read coeff : ");
                     if (i == -1)
                         return;
                     s = str2.Remove(0, i + 13);
