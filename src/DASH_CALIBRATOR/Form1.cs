@@ -316,10 +316,7 @@ namespace DASH_CALIBRATOR
                                     // Open the file to append to.
                                     using (StreamWriter sw = File.AppendText(path))
                                     {
-                                        string readText = "";
-
-                                         readText = "COEFF;" + coeff.Text;
-                                        sw.WriteLine(readText);
+                                        sw.WriteLine("COEFF;" + coeff.Text);
 
                                         sw.Close();
 
@@ -462,14 +459,8 @@ namespace DASH_CALIBRATOR
                 // Open the file to append to.
                 using (StreamWriter sw = File.AppendText(path))
                 {
-                    string readText="";
-
-                    readText = "#"+SerialTxt.Text;
-                    sw.WriteLine(readText);
-                    readText = "";
-
-                    readText = "Coeff: "+ CoeffRead.Text;
-                    sw.WriteLine(readText);
+                    sw.WriteLine("#"+SerialTxt.Text);
+                    sw.WriteLine("Coeff: "+ CoeffRead.Text);
 
                     sw.Close();
 
@@ -577,8 +568,7 @@ namespace DASH_CALIBRATOR
             // read or checked, so the count can reach at most 5.
             if (ChannelIndex == 3 || ChannelIndex == 5 || ChannelIndex == 7 || ChannelIndex == 9 || ChannelIndex == 11)
             {
-                int meter;
-                meter = Convert.ToInt32(MeterRx.Text);
+                int meter = Convert.ToInt32(MeterRx.Text);
 
                 // The accepted band is 65 to 67 inclusive, so a reading of 64 or 68 adds one to
                 // the count. Convert.ToInt32 throws on empty or non-numeric meter text.
@@ -655,8 +645,7 @@ namespace DASH_CALIBRATOR
 
         private void ReadHardRev_Click(object sender, EventArgs e)
         {
-            int i;
-            i = 0;
+            int i = 0;
             DriverMix.ReadHardRev(ref i);
             txtReadHardRev.Text = Convert.ToString(i);
         }
@@ -673,8 +662,7 @@ namespace DASH_CALIBRATOR
 
         private void Button3_Click_3(object sender, EventArgs e)
         {
-            int i;
-            i = 0;
+            int i = 0;
             DriverMix.ReadBattRev(ref i);
             txtReadBattRev.Text = Convert.ToString(i);
         }
@@ -726,8 +714,7 @@ namespace DASH_CALIBRATOR
 
         private void ReadCoefficient_Click(object sender, EventArgs e)
         {
-            int i;
-            i = 0;
+            int i = 0;
             DriverMix.ReadCoeff(ref i);
             CoeffRead.Text = Convert.ToString(i);
         }
@@ -738,8 +725,7 @@ namespace DASH_CALIBRATOR
 
         private void ReadHWSW_Click(object sender, EventArgs e)
         {
-            int i;
-            i = 0;
+            int i = 0;
            DriverMix.ReadHardSoftRev(ref i);
             HWSWlabel.Text = Convert.ToString(i);
         }
